@@ -8,21 +8,21 @@ namespace GlobalVariablesNamespace
     private static event PropertyChangedHandler? PropertyChanged; // Declare 'event' with appropriate delegate type
 
     /// <summary>
-    /// Parameter names run backwards: value is the incoming value and newValue is the stored field,
+    /// value is the incoming value and field is the stored field,
     /// overwritten through ref. Returns true only when the stored value changed.
     /// </summary>
-    internal static Boolean SetIfChanged<T>(T value, ref T newValue)
+    internal static Boolean SetIfChanged<T>(T value, ref T field)
     {
-      if (value == null && newValue == null) {
+      if (value == null && field == null) {
         return false;
       }
-      else if (value == null && newValue != null) {
+      else if (value == null && field != null) {
         // A null incoming value clears the stored field to default.
-        newValue = default;
+        field = default;
         return true;
       }
-      else if (!value.Equals(newValue)) {
-        newValue = value;
+      else if (!value.Equals(field)) {
+        field = value;
         return true;
       }
       return false;
