@@ -5,7 +5,7 @@ namespace GlobalVariablesNamespace
 {
   public static class GlobalVariables
   {
-    private static event PropertyChangedHandler? PropertyChanged; // Declare 'event' with appropriate delegate type
+    private static event PropertyChangedHandler? PropertyChanged;
 
     /// <summary>
     /// value is the incoming value and field is the stored field,
